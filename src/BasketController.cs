@@ -1,0 +1,55 @@
+using UnityEngine;
+using System;
+
+public class BasketController : MonoBehaviour 
+{
+    int score = 0;
+    //added a test font
+    //put here to test the font on an android device
+    public Font myFont;
+    String name;
+	
+	/// <summary>
+	/// Points depend on the exact object name, which Generate copies from the prefab so the
+	/// "(Clone)" suffix does not break the match. Unknown names score nothing but are still
+	/// destroyed.
+	/// </summary>
+	void OnTriggerEnter2D(Collider2D other) 
+    {
+        //get name of item which has come into contact with the basket
+        name = other.gameObject.name;
+
+        //add appropiate points - based on item's name
+        if(name.Equals("BlueBerry") || name.Equals("GreenApple") || name.Equals("Orange") 
+           || name.Equals("Pear") || name.Equals("RedRoundApple"))
+        {
+            score += 2;
+        }
+        else if(name.Equals("RedBerry") || name.Equals("DoubleGreenApple"))
+        {
+            score += 5;
+        }
+        else if(name.Equals("StarFruit"))
+        {
+            score += 10;
+        }
+            
+            
+        //find the object which generated this item and destory the item
+        GameObject go = GameObject.Find("FruitGenerator");
+        // Destroying through Generate keeps its instances list in step. The scene needs an object
+        // named FruitGenerator.
+        Generate generate = go.GetComponent<Generate>();
+        generate.DestroyGameObject(other.gameObject);
+        
+	}
+
+    //Testing the score
+    void OnGUI()
+    {
+        GUI.skin.font = myFont;
+        GUI.color = Color.red;
+        GUILayout.Label(" Score: " + score);
+        GUILayout.Label(name);
+    }
+}
