@@ -49,7 +49,8 @@ public static class Program
                     output.WriteLine("unknown command: " + line);
                     continue;
             }
-            for (int i = 0; i < Math.Max(1, frames) && !Host.quit; i++)
+            //a scene that loads gets its first frame too
+            for (int i = 0; (i < Math.Max(1, frames) || Host.loaded) && !Host.quit; i++)
             {
                 Host.Frame();
             }

@@ -13,8 +13,11 @@ public class HelpScript : MonoBehaviour
 	void Start () 
     {
         tip = GameObject.Find("HelpTip");
-        // Start always shows tips[0].
-        tip.GetComponent<SpriteRenderer>().sprite = tips[0];
+        // The tip and both arrows follow the static count, so a return to Help resumes where the
+        // player left off.
+        tip.GetComponent<SpriteRenderer>().sprite = tips[DetailsManager.helpScreenCount];
+        LeftArrow.SetActive(DetailsManager.helpScreenCount > 0);
+        RightArrow.SetActive(DetailsManager.helpScreenCount < tips.Length - 1);
 	}
 	
     //left arrow and right arrow gameobjects

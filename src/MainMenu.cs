@@ -53,7 +53,7 @@ public class MainMenu : MonoBehaviour
         }
         else if (name == "Leaderboard")
         {
-            Application.LoadLevel("Highscores");
+            Application.LoadLevel("HighScores");
         }
 
         //animated buttons have animator components

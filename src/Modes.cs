@@ -20,13 +20,13 @@ public class Modes : MonoBehaviour
             }
             else
             {
-                Application.LoadLevel("levels");
+                Application.LoadLevel("Levels");
             }
         }
         else if (name == "ArcadeMode")
         {
             DetailsManager.mode = "arcade";
-            Application.LoadLevel("levels");
+            Application.LoadLevel("Levels");
         }
     }
 }

@@ -16,6 +16,8 @@ namespace UnityEngine
         public static TextWriter output = Console.Out;
         public static Dictionary<string, Action> scenes = new Dictionary<string, Action>();
         public static bool quit;
+        //true once a frame ends with a scene load
+        public static bool loaded;
 
         internal class Repeat
         {
@@ -78,6 +80,7 @@ namespace UnityEngine
 
         public static void Frame()
         {
+            loaded = false;
             double scaled = step * Time.timeScale;
             now += scaled;
             StartPending();
@@ -125,6 +128,7 @@ namespace UnityEngine
             Application.loadedLevelName = name;
             scenes[name]();
             output.WriteLine("-> " + name);
+            loaded = true;
         }
 
         public static void Look()
