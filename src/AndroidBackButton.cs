@@ -27,11 +27,14 @@ public class AndroidBackButton : MonoBehaviour
             }
             else
             {
+                // TS stores the running time scale so PauseManagement can restore it on resume. It
+                // must be saved before the scale drops to zero, so a press while paused keeps it.
+                if (!DetailsManager.paused)
+                {
+                    DetailsManager.TS = Time.timeScale;
+                }
                 //pause game
                 DetailsManager.paused = true;
-                // TS stores the running time scale so PauseManagement can restore it on resume. It
-                // must be saved before the scale drops to zero.
-                DetailsManager.TS = Time.timeScale;
             }
         }
 	}

@@ -3,12 +3,17 @@ using System;
 
 public class BasketController : MonoBehaviour 
 {
-    int score = 0;
     //added a test font
     //put here to test the font on an android device
     public Font myFont;
     String name;
 	
+    // The game's score is kept in DetailsManager, and a new game starts from 0.
+    void Start()
+    {
+        DetailsManager.score = 0;
+    }
+
 	/// <summary>
 	/// Points depend on the exact object name, which Generate copies from the prefab so the
 	/// "(Clone)" suffix does not break the match. Unknown names score nothing but are still
@@ -23,15 +28,15 @@ public class BasketController : MonoBehaviour
         if(name.Equals("BlueBerry") || name.Equals("GreenApple") || name.Equals("Orange") 
            || name.Equals("Pear") || name.Equals("RedRoundApple"))
         {
-            score += 2;
+            DetailsManager.score += 2;
         }
         else if(name.Equals("RedBerry") || name.Equals("DoubleGreenApple"))
         {
-            score += 5;
+            DetailsManager.score += 5;
         }
         else if(name.Equals("StarFruit"))
         {
-            score += 10;
+            DetailsManager.score += 10;
         }
             
             
@@ -49,7 +54,7 @@ public class BasketController : MonoBehaviour
     {
         GUI.skin.font = myFont;
         GUI.color = Color.red;
-        GUILayout.Label(" Score: " + score);
+        GUILayout.Label(" Score: " + DetailsManager.score);
         GUILayout.Label(name);
     }
 }

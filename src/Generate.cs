@@ -50,6 +50,8 @@ public class Generate : MonoBehaviour
             Vector3 pos = fruit.transform.position;
             if (pos.y < -5)
             {
+                // A fruit that falls past the basket costs a life.
+                DetailsManager.currentLives--;
                 DestroyGameObject(fruit);
                 break;
             }

@@ -18,10 +18,14 @@ public class PauseGame : MonoBehaviour
     {
         if(name == "Pause")
         {
+            // Saves the running scale before PauseManagement sets it to zero. A press while paused
+            // keeps the saved scale.
+            if (!DetailsManager.paused)
+            {
+                DetailsManager.TS = Time.timeScale;
+            }
             //pause effect here
             DetailsManager.paused = true;
-            // Saves the running scale before PauseManagement sets it to zero.
-            DetailsManager.TS = Time.timeScale;
         }
     }
 }
