@@ -17,6 +17,13 @@ public static class Program
         PlayerPrefs.Open(prefsFile);
         Scenes.Register();
         Host.Load("LogoScreen");
+        Commands(input);
+    }
+
+    //one a line, until the end of the input or Application.Quit
+    public static void Commands(TextReader input)
+    {
+        TextWriter output = Host.output;
         string line;
         while (!Host.quit && (line = input.ReadLine()) != null)
         {

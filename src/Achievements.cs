@@ -26,23 +26,23 @@ public class Achievements : MonoBehaviour
         {
             Pts500.GetComponent<SpriteRenderer>().sprite = achieved;
         } 
-        else if (PlayerPrefs.GetInt("p1000", 0) == 1) 
+        if (PlayerPrefs.GetInt("p1000", 0) == 1) 
         {
             Pts1000.GetComponent<SpriteRenderer>().sprite = achieved;
         } 
-        else if (PlayerPrefs.GetInt("p2000", 0) == 1) 
+        if (PlayerPrefs.GetInt("p2000", 0) == 1) 
         {
             Pts2000.GetComponent<SpriteRenderer>().sprite = achieved;
         } 
-        else if (PlayerPrefs.GetInt("p5000", 0) == 1) 
+        if (PlayerPrefs.GetInt("p5000", 0) == 1) 
         {
             Pts5000.GetComponent<SpriteRenderer>().sprite = achieved;
         } 
-        else if (PlayerPrefs.GetInt("p10000", 0) == 1) 
+        if (PlayerPrefs.GetInt("p10000", 0) == 1) 
         {
             Pts10000.GetComponent<SpriteRenderer>().sprite = achieved;
         } 
-        else if (PlayerPrefs.GetInt("p20000", 0) == 1) 
+        if (PlayerPrefs.GetInt("p20000", 0) == 1) 
         {
             Pts20000.GetComponent<SpriteRenderer>().sprite = achieved;
         }

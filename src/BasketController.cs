@@ -38,6 +38,15 @@ public class BasketController : MonoBehaviour
         {
             DetailsManager.score += 10;
         }
+
+        // Each points achievement the score has reached is saved for the Achievements screen.
+        foreach (int points in new int[] { 500, 1000, 2000, 5000, 10000, 20000 })
+        {
+            if (DetailsManager.score >= points)
+            {
+                PlayerPrefs.SetInt("p" + points, 1);
+            }
+        }
             
             
         //find the object which generated this item and destory the item

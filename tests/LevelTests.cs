@@ -6,8 +6,8 @@ using Xunit;
 //a level: fruit, the basket and score, lives, special items, animals, HUD and pause
 public class LevelTests
 {
-    const string arcade = "wait 5.1\nclick Play\nclick ArcadeMode\nclick Level1\n";
-    const string classic = "wait 5.1\nclick Play\nclick StoryMode\nclick Next\nclick Next\nclick Next\nclick Next\n";
+    public const string arcade = "wait 5.1\nclick Play\nclick ArcadeMode\nclick Level1\n";
+    public const string classic = "wait 5.1\nclick Play\nclick StoryMode\nclick Next\nclick Next\nclick Next\nclick Next\n";
     static readonly string[] fruits = { "BlueBerry", "GreenApple", "Orange", "Pear", "RedRoundApple", "RedBerry", "DoubleGreenApple", "StarFruit" };
 
     static string[] Fruits()
@@ -20,7 +20,7 @@ public class LevelTests
     {
         Play.Run(arcade + "wait 1.7\n");
         Assert.Equal(3, Fruits().Length);
-        Play.Wait(10);
+        Play.More("wait 10\n");
         Assert.InRange(Fruits().Length, 1, 12);
         foreach (string fruit in Fruits())
         {
@@ -30,7 +30,7 @@ public class LevelTests
         }
     }
 
-    static GameObject Drop(string name)
+    public static GameObject Drop(string name)
     {
         GameObject go = new GameObject(name);
         go.transform.position = new Vector3(2.5f, 2.5f, 0);
@@ -48,10 +48,7 @@ public class LevelTests
         Assert.Equal(17, DetailsManager.score);
         Assert.DoesNotContain(caught, c => c);
         Assert.Contains("  gui label  Score: 17", Play.Objects("gui"));
-        Host.Click("Pause");
-        Host.Frame();
-        Host.Click("Restart");
-        Play.Wait(0.1f);
+        Play.More("click Pause\nclick Restart\n");
         Assert.Equal(0, DetailsManager.score);
     }
 
@@ -73,8 +70,8 @@ public class LevelTests
     }
 
     [Theory]
-    [InlineData("wait 5.1\nclick Play\nclick StoryMode\nclick Next\nclick Next\nclick Next\nclick Next\n", "Item0 ")]
-    [InlineData("wait 5.1\nclick Play\nclick ArcadeMode\nclick Level1\n", "Item1 ", "Item3 ")]
+    [InlineData(classic, "Item0 ")]
+    [InlineData(arcade, "Item1 ", "Item3 ")]
     public void EachModeLeavesOutItsItems(string level, params string[] never)
     {
         Play.Run(level);
@@ -95,9 +92,9 @@ public class LevelTests
         GameObject animal = new[] { "WalkingMonkeyRight", "BearRight", "CrocRight", "RihnoRight", "WalkingMonkeyLeft", "BearLeft", "CrocLeft", "RihnoLeft" }
             .Select(GameObject.Find).First(a => a);
         float x = animal.transform.position.x;
-        Play.Wait(1);
+        Play.More("wait 1\n");
         Assert.Equal(x + (animal.name.EndsWith("Right") ? 5 : -5), animal.transform.position.x, 1);
-        Play.Wait(6);
+        Play.More("wait 6\n");
         Assert.False(animal);
     }
 

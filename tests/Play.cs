@@ -13,34 +13,34 @@ static class Play
     static readonly FieldInfo[] fields = typeof(DetailsManager).GetFields();
     static readonly object[] fresh = fields.Select(f => f.GetValue(null)).ToArray();
 
-    public static string Run(string commands, int seed = 1)
+    public static string Run(string commands, string prefsFile = null)
     {
         Host.Reset();
         for (int i = 0; i < fields.Length; i++)
         {
             fields[i].SetValue(null, fresh[i]);
         }
-        UnityEngine.Random.seed = seed;
-        StringWriter output = new StringWriter();
-        Program.Run(new StringReader(commands), output, null);
-        return output.ToString();
+        UnityEngine.Random.seed = 1;
+        Program.Run(new StringReader(commands), new StringWriter(), prefsFile);
+        return Host.output.ToString();
     }
 
-    public static void Wait(float seconds)
+    //goes on with the same game
+    public static string More(string commands)
     {
-        for (int i = 0; i < seconds * 50; i++)
-        {
-            Host.Frame();
-        }
+        Program.Commands(new StringReader(commands));
+        return Host.output.ToString();
     }
 
     //the active objects whose names start so, as look prints them
     public static string[] Objects(string name)
     {
-        StringWriter output = new StringWriter();
-        Host.output = output;
+        TextWriter output = Host.output;
+        Host.output = new StringWriter();
         Host.Look();
-        return output.ToString().Split('\n').Where(l => l.StartsWith("  " + name)).ToArray();
+        string[] lines = Host.output.ToString().Split('\n').Where(l => l.StartsWith("  " + name)).ToArray();
+        Host.output = output;
+        return lines;
     }
 
     //the scenes loaded and the scene names that look printed, without the objects

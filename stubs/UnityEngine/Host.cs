@@ -10,7 +10,7 @@ namespace UnityEngine
 {
     public static class Host
     {
-        public const float step = 0.02f;
+        const float step = 0.02f;
 
         //where the player writes, and the scenes it builds by name
         public static TextWriter output = Console.Out;
