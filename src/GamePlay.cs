@@ -21,6 +21,8 @@ public class GamePlay : MonoBehaviour
 
     private GameObject pauseObject;
     private BoxCollider pauseBoxCollider;
+    //set once the pause button is clicked, since GUI can only draw inside OnGUI
+    private bool showPauseMenuBack;
 
 
     /// <summary>
@@ -44,6 +46,12 @@ public class GamePlay : MonoBehaviour
         else if (val.Equals("arcade"))
         {
             prepareArcade();
+        }
+
+        //the overlay goes over the HUD
+        if (showPauseMenuBack)
+        {
+            GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), pauseMenuBack);
         }
     }
 
@@ -72,8 +80,8 @@ public class GamePlay : MonoBehaviour
         // Only the object named pauseBTN reacts to the click.
         if(name == "pauseBTN")
         {
-            //draw the overlay
-            GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), pauseMenuBack);
+            //draw the overlay from the next OnGUI on
+            showPauseMenuBack = true;
         }
     }
 }

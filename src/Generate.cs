@@ -68,9 +68,8 @@ public class Generate : MonoBehaviour
 
 	void CreateFruit () 
     {
-        // Scaling Random.value by the array length picks a prefab with about equal chance. For
-        // example, 7 prefabs and a value of 0.5 give index 3.
-        int index = (int)(UnityEngine.Random.value * fruits.Length);   
+        // The int overload of Random.Range leaves out the max, so each prefab has an equal chance.
+        int index = UnityEngine.Random.Range(0, fruits.Length);   
         fruit = (GameObject)Instantiate(fruits[index]);
         // Copying the prefab name drops the "(Clone)" suffix, which BasketController's name checks
         // rely on.

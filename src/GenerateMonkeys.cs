@@ -81,7 +81,7 @@ public class GenerateMonkeys : MonoBehaviour
 	
 	void CreateMonkey () 
     {
-        int index = (int)(UnityEngine.Random.value * monkeys.Length);
+        int index = UnityEngine.Random.Range(0, monkeys.Length);
         GameObject instance = (GameObject)Instantiate(monkeys[index]);
         instance.name = monkeys[index].name;
         instances.Add(instance);                                       //add it to the instances array

@@ -110,6 +110,8 @@ public class LevelTests
         Assert.Contains("  Go ", looks[2]);
         Assert.DoesNotContain("  Cloud", looks[2]);
         Assert.DoesNotContain("  Go ", looks[3]);
+        GameObject.Find("HUD").name = "pauseBTN";
+        Assert.Contains("  gui texture pauseMenuBack (0, 0, 1024, 768)", Play.More("click pauseBTN\nlook\n"));
     }
 
     [Fact]
