@@ -6,7 +6,7 @@ public class BasketController : MonoBehaviour
     //added a test font
     //put here to test the font on an android device
     public Font myFont;
-    String name;
+    String itemName;
 	
     // The game's score is kept in DetailsManager, and a new game starts from 0.
     void Start()
@@ -22,19 +22,19 @@ public class BasketController : MonoBehaviour
 	void OnTriggerEnter2D(Collider2D other) 
     {
         //get name of item which has come into contact with the basket
-        name = other.gameObject.name;
+        itemName = other.gameObject.name;
 
         //add appropiate points - based on item's name
-        if(name.Equals("BlueBerry") || name.Equals("GreenApple") || name.Equals("Orange") 
-           || name.Equals("Pear") || name.Equals("RedRoundApple"))
+        if(itemName.Equals("BlueBerry") || itemName.Equals("GreenApple") || itemName.Equals("Orange") 
+           || itemName.Equals("Pear") || itemName.Equals("RedRoundApple"))
         {
             DetailsManager.score += 2;
         }
-        else if(name.Equals("RedBerry") || name.Equals("DoubleGreenApple"))
+        else if(itemName.Equals("RedBerry") || itemName.Equals("DoubleGreenApple"))
         {
             DetailsManager.score += 5;
         }
-        else if(name.Equals("StarFruit"))
+        else if(itemName.Equals("StarFruit"))
         {
             DetailsManager.score += 10;
         }
@@ -64,6 +64,6 @@ public class BasketController : MonoBehaviour
         GUI.skin.font = myFont;
         GUI.color = Color.red;
         GUILayout.Label(" Score: " + DetailsManager.score);
-        GUILayout.Label(name);
+        GUILayout.Label(itemName);
     }
 }
