@@ -42,7 +42,6 @@ public class Generate : MonoBehaviour
     {
         //destroy item if y < -5
         //basket is at 2 which (-5) ensures item is out of screen 
-        int i = 0;
         // At most one item is removed per fixed step. The break is needed because changing an
         // ArrayList during foreach makes the enumerator throw.
         foreach (GameObject fruit in instances)
@@ -55,7 +54,6 @@ public class Generate : MonoBehaviour
                 DestroyGameObject(fruit);
                 break;
             }
-            i++;
         }
     }
 

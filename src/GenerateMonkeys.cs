@@ -28,13 +28,11 @@ public class GenerateMonkeys : MonoBehaviour
 		cam = Camera.main;
 		planes = GeometryUtility.CalculateFrustumPlanes(cam);
 
-        float x = 0;
-
         // The int overload of Random.Range excludes the max, so this gives 5 to 9 seconds. The
         // same value sets both the first spawn and every repeat.
-        x = UnityEngine.Random.Range(5, 10);
+        float interval = UnityEngine.Random.Range(5, 10);
 
-		InvokeRepeating("CreateMonkey", x, x);	
+		InvokeRepeating("CreateMonkey", interval, interval);	
 	}
 
     void FixedUpdate()
@@ -44,8 +42,6 @@ public class GenerateMonkeys : MonoBehaviour
         // names outside the two lists are not moved.
         foreach (GameObject monkey in instances)
         {
-            Vector3 pos = Camera.main.WorldToScreenPoint(monkey.transform.position);
-
             //each type of animal has a name attached to it - deterrment of direction of movement
             //move monkeys simultaneously right
             if (monkey.name.Equals("WalkingMonkeyRight") || monkey.name.Equals("BearRight") || monkey.name.Equals("CrocRight") || monkey.name.Equals("RihnoRight"))

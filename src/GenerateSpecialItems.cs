@@ -29,15 +29,14 @@ public class GenerateSpecialItems : MonoBehaviour
 	void Start () 
     {
         //special things occur as dfferent times - that raidmize at random intervals
-        float test = UnityEngine.Random.Range(1f, 2f);
+        float interval = UnityEngine.Random.Range(1f, 2f);
 		// One random interval of 1 to 2 seconds, kept for the whole scene.
-		InvokeRepeating("CreateItem", test, test);	
+		InvokeRepeating("CreateItem", interval, interval);	
 	}
 
     void FixedUpdate()
     {
         //Instance destroying method that takes special items off the screen
-        int i = 0;
         // Removing only one item per step with a break keeps the foreach from seeing a changed
         // list.
         foreach (GameObject item in instances)
@@ -48,7 +47,6 @@ public class GenerateSpecialItems : MonoBehaviour
                 DestroyGameObject(item);
                 break;
             }
-            i++;
         }
     }
 	
