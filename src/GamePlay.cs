@@ -38,12 +38,12 @@ public class GamePlay : MonoBehaviour
         go.audio.volume = 0.2f;
         
         //check which mode we are in - separately handled in classic and arcade
-        string val = DetailsManager.mode;
-        if (val.Equals("classic"))
+        string mode = DetailsManager.mode;
+        if (mode.Equals("classic"))
         {
             prepareClassic();
         }
-        else if (val.Equals("arcade"))
+        else if (mode.Equals("arcade"))
         {
             prepareArcade();
         }
